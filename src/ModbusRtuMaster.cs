@@ -718,6 +718,11 @@ namespace MBRtuMaster
         //Read Error Timer
         private void timer1_Tick(object sender, EventArgs e)
         {
+            // Mono's SerialPort never raises DataReceived, so waiting bytes are handed on here.
+            if (Type.GetType("Mono.Runtime") != null && serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+            {
+                serialPort1_DataReceived(null, null);
+            }
             if (MsgArray.Count != 0)
             {
                 // The port can deliver one reply in several DataReceived chunks, so all queued
