@@ -93,6 +93,8 @@ namespace MBRtuMaster
             tscStop.SelectedIndex = 0;
             // Builds the initial register and coil controls, since the designer creates none.
             tsncQuantity_ValueChanged(null, null);
+            // Applies the designer's interval to the poll timers, since it is set before the handler.
+            numInterval_ValueChanged(null, null);
 
         }
 
