@@ -15,7 +15,7 @@ namespace MBRtuMaster
 
         public event EventHandler ValueChanged;
 
-        public NumericUpDown NumericUpDown
+        private NumericUpDown NumericUpDown
         {
             get { return (NumericUpDown)Control; }
         }

@@ -58,7 +58,6 @@ namespace MBRtuMaster
         //無號數顯示
         public bool UnsignedMode
         {
-            get { return unsignedMode; }
             set
             {
                 ushort current;
