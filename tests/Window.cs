@@ -17,7 +17,6 @@ namespace MBRtuMaster.Tests
         public Window()
         {
             Form.Show();
-            Wait(() => Registers.Count > 0);
             Item<ToolStripComboBox>("tcbCommList").SelectedItem = "/dev/ttyUSB0";
             Item<ToolStripButton>("撥號toolStripButton").PerformClick();
             Item<ToolStripButton>("tcbShowComm").PerformClick();
