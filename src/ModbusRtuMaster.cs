@@ -206,7 +206,10 @@ namespace MBRtuMaster
                 撥號toolStripButton.Enabled = true;
                 // Pending received chunks are dropped so data from the old connection is not
                 // parsed later.
-                MsgArray.Clear();
+                lock (MsgArray)
+                {
+                    MsgArray.Clear();
+                }
             }
             catch (Exception ee)
             {
@@ -606,8 +609,11 @@ namespace MBRtuMaster
         {
             // The register and coil controls are rebuilt for the new quantity, then labels,
             // read-only state and polling are reapplied through the handlers below.
+            // The old controls are disposed so their window handles are released.
+            RegArray.ForEach(r => r.Dispose());
             RegArray.Clear();
             flpRegister.Controls.Clear();
+            CoilArray.ForEach(c => c.Dispose());
             CoilArray.Clear();
             flpCoil.Controls.Clear();
             int quantity = (int)tsncQuantity.Value;
@@ -729,11 +735,14 @@ namespace MBRtuMaster
             {
                 // The port can deliver one reply in several DataReceived chunks, so all queued
                 // pieces are appended to revData before the frame is checked.
-                while (MsgArray.Count != 0)
+                lock (MsgArray)
                 {
-                    byte[] tp = MsgArray[0];
-                    revData = combinByte(revData, tp);
-                    MsgArray.Remove(MsgArray[0]);
+                    while (MsgArray.Count != 0)
+                    {
+                        byte[] tp = MsgArray[0];
+                        revData = combinByte(revData, tp);
+                        MsgArray.Remove(MsgArray[0]);
+                    }
                 }
                 // A false result leaves revData in place so the next chunks can complete the
                 // frame; only a matching reply resets the buffer and cancels the pending timeout.
@@ -750,9 +759,13 @@ namespace MBRtuMaster
                 // complete, so it is logged as an error and dropped.
                 if (revTimer++ > 2)
                 {
-                    MsgArray.Clear();
+                    lock (MsgArray)
+                    {
+                        MsgArray.Clear();
+                    }
                     showMessage(revData, Color.Red, "Err:");
                     revData = null;
+                    revTimer = 0;
                 }
             }
             // sendTimer counts down only while a request is unanswered; at zero, polling stops and
@@ -1003,11 +1016,15 @@ namespace MBRtuMaster
                 try
                 {
                     serialPort1.Read(ReDatBuffer, 0, num);
-                    MsgArray.Add(ReDatBuffer);
+                    lock (MsgArray)
+                    {
+                        MsgArray.Add(ReDatBuffer);
+                    }
                 }
                 catch (Exception ee)
                 {
-                    showBeepMessage(ee.Message, true);
+                    // This runs on the port's worker thread, so the status bar is updated on the UI thread.
+                    BeginInvoke(new Action(() => showBeepMessage(ee.Message, true)));
                 }
             }
         }
