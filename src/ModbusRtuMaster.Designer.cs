@@ -738,7 +738,7 @@ namespace MBRtuMaster
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "ModbusRtuMaster";
             this.Text = "PRIVOVO Modbus RTU Master";
-            this.Load += new System.EventHandler(this.ModbusTcpClient_Load);
+            this.Load += new System.EventHandler(this.ModbusRtuMaster_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);

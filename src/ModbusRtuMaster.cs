@@ -84,7 +84,7 @@ namespace MBRtuMaster
         }
 
         //啟動程式時搜尋 port
-        private void ModbusTcpClient_Load(object sender, EventArgs e)
+        private void ModbusRtuMaster_Load(object sender, EventArgs e)
         {
             SearchKey();   //searching port
             // Index 3 selects 9600 baud from the designer's list.
