@@ -86,7 +86,7 @@ namespace MBRtuMaster
         //啟動程式時搜尋 port
         private void ModbusRtuMaster_Load(object sender, EventArgs e)
         {
-            SearchKey();   //searching port
+            SearchPort();   //searching port
             // Index 3 selects 9600 baud from the designer's list.
             tscbaudRate.SelectedIndex = 3;
             tscParity.SelectedIndex = 0;
@@ -116,7 +116,7 @@ namespace MBRtuMaster
         }
 
         //搜尋哪些通訊埠可用
-        private void SearchKey()
+        private void SearchPort()
         {
 
             // Each listed port is opened briefly; a port that fails to open, for example one held
@@ -153,7 +153,7 @@ namespace MBRtuMaster
         //重新搜尋可用的通訊埠
         private void tcbRetest_Click(object sender, EventArgs e)
         {
-            SearchKey();
+            SearchPort();
         }
 
         //開啟通訊埠
