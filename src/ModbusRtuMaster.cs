@@ -180,7 +180,7 @@ namespace MBRtuMaster
         //關閉通訊埠
         private void 挂斷toolStripButton_Click(object sender, EventArgs e)
         {
-            colseComPort();
+            closeComPort();
             timer1.Enabled = false;
             btnReadCoil.Enabled = false;
             btnReadReg.Enabled = false;
@@ -194,7 +194,7 @@ namespace MBRtuMaster
         }
 
         //關閉通訊埠
-        private void colseComPort()
+        private void closeComPort()
         {
             try
             {
@@ -740,7 +740,7 @@ namespace MBRtuMaster
                     while (MsgArray.Count != 0)
                     {
                         byte[] tp = MsgArray[0];
-                        revData = combinByte(revData, tp);
+                        revData = combineBytes(revData, tp);
                         MsgArray.Remove(MsgArray[0]);
                     }
                 }
@@ -801,7 +801,7 @@ namespace MBRtuMaster
         }
 
         //組合 Byte
-        private byte[] combinByte(byte[] data1, byte[] data2)
+        private byte[] combineBytes(byte[] data1, byte[] data2)
         {
             // Either input may be null; the other array is then returned as is, without copying.
             if (data1 == null)
