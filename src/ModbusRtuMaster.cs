@@ -320,7 +320,7 @@ namespace MBRtuMaster
             try
             {
                 ushort[] temp = new ushort[RegArray.Count];
-                short tesCH = 0;
+                short changedCount = 0;
                 int start = -1;
                 // Only the first contiguous run of changed entries is collected; the loop stops at
                 // the first unchanged entry after it. Later runs need another click.
@@ -328,8 +328,8 @@ namespace MBRtuMaster
                 {
                     if (RegArray[i].isChanged)
                     {
-                        temp[tesCH] = RegArray[i].Value;
-                        tesCH++;
+                        temp[changedCount] = RegArray[i].Value;
+                        changedCount++;
                         if (start < 0)
                         {
                             start = i;
@@ -341,17 +341,17 @@ namespace MBRtuMaster
                         break;
                     }
                 }
-                if ((start >= 0) && (tesCH > 0))
+                if ((start >= 0) && (changedCount > 0))
                 {
                     byte[] tp;
                     // One changed register uses the single-register write; two or more use the
                     // multiple-register write.
-                    if (tesCH > 1)
+                    if (changedCount > 1)
                     {
                         // Start address is the base plus the run's offset. NumRegAddress tops out
                         // at 65472 and quantity at 64, so the highest address is 65472 + 63 =
                         // 65535, still within ushort.
-                        tp = modbusRTU.Preset_Multiple_Regs((UInt16)(NumRegAddress.Value + start), tesCH, temp);
+                        tp = modbusRTU.Preset_Multiple_Regs((UInt16)(NumRegAddress.Value + start), changedCount, temp);
                         SendData(tp);
                     }
                     else
@@ -359,13 +359,13 @@ namespace MBRtuMaster
                         tp = modbusRTU.Preset_Single_Register((UInt16)(NumRegAddress.Value + start), temp[0]);
                         SendData(tp);
                     }
-                    for (int i = 0; i < tesCH; i++)
+                    for (int i = 0; i < changedCount; i++)
                     {
                         RegArray[i + start].clearChange();
                     }
                     // The write button stays enabled only if another changed run remains after
                     // this one.
-                    for (int i = start + tesCH; i < RegArray.Count; i++)
+                    for (int i = start + changedCount; i < RegArray.Count; i++)
                     {
                         if (RegArray[i].isChanged)
                         {
@@ -542,7 +542,7 @@ namespace MBRtuMaster
             try
             {
                 Boolean[] temp = new Boolean[CoilArray.Count];
-                short tesCH = 0;
+                short changedCount = 0;
                 int start = -1;
                 // Same first-run rule as the register write: only contiguous changed coils from
                 // the first change are sent.
@@ -550,8 +550,8 @@ namespace MBRtuMaster
                 {
                     if (CoilArray[i].isChanged)
                     {
-                        temp[tesCH] = CoilArray[i].Value;
-                        tesCH++;
+                        temp[changedCount] = CoilArray[i].Value;
+                        changedCount++;
                         if (start < 0)
                         {
                             start = i;
@@ -563,12 +563,12 @@ namespace MBRtuMaster
                         break;
                     }
                 }
-                if ((start >= 0) && (tesCH > 0))
+                if ((start >= 0) && (changedCount > 0))
                 {
                     byte[] tp;
-                    if (tesCH > 1)
+                    if (changedCount > 1)
                     {
-                        tp = modbusRTU.Force_Multiple_Coils((UInt16)(NumRegAddress.Value + start), tesCH, temp);
+                        tp = modbusRTU.Force_Multiple_Coils((UInt16)(NumRegAddress.Value + start), changedCount, temp);
                         SendData(tp);
                     }
                     else
@@ -576,11 +576,11 @@ namespace MBRtuMaster
                         tp = modbusRTU.Force_Single_Coil((UInt16)(NumRegAddress.Value + start), temp[0]);
                         SendData(tp);
                     }
-                    for (int i = 0; i < tesCH; i++)
+                    for (int i = 0; i < changedCount; i++)
                     {
                         CoilArray[i + start].clearChange();
                     }
-                    for (int i = start + tesCH; i < CoilArray.Count; i++)
+                    for (int i = start + changedCount; i < CoilArray.Count; i++)
                     {
                         if (CoilArray[i].isChanged)
                         {
@@ -1064,14 +1064,14 @@ namespace MBRtuMaster
             try
             {
                 ushort[] temp = new ushort[RegArray.Count];
-                short tesCH = 0;
+                short changedCount = 0;
                 int start = -1;
                 for (int i = 0; i < RegArray.Count; i++)
                 {
                     if (RegArray[i].isChanged)
                     {
-                        temp[tesCH] = RegArray[i].Value;
-                        tesCH++;
+                        temp[changedCount] = RegArray[i].Value;
+                        changedCount++;
                         if (start < 0)
                         {
                             start = i;
@@ -1083,17 +1083,17 @@ namespace MBRtuMaster
                         break;
                     }
                 }
-                if ((start >= 0) && (tesCH > 0))
+                if ((start >= 0) && (changedCount > 0))
                 {
                     // Reads the full displayed block and writes the first changed run in one
                     // request, so the reply refreshes every register.
-                    byte[] tp = modbusRTU.Read_Write_Multiple_Regs((ushort)NumRegAddress.Value, (short)RegArray.Count, (ushort)(NumRegAddress.Value + start), tesCH, temp);
+                    byte[] tp = modbusRTU.Read_Write_Multiple_Regs((ushort)NumRegAddress.Value, (short)RegArray.Count, (ushort)(NumRegAddress.Value + start), changedCount, temp);
                     SendData(tp);
-                    for (int i = 0; i < tesCH; i++)
+                    for (int i = 0; i < changedCount; i++)
                     {
                         RegArray[i + start].clearChange();
                     }
-                    for (int i = start + tesCH; i < RegArray.Count; i++)
+                    for (int i = start + changedCount; i < RegArray.Count; i++)
                     {
                         if (RegArray[i].isChanged)
                         {
