@@ -932,29 +932,29 @@ namespace MBRtuMaster
                             }
                             else if ((data[1] & 0x80) > 0)
                             {
-                                switch (data[2])
+                                switch ((Exception_Codes)data[2])
                                 {
-                                    case 0x01:
+                                    case Exception_Codes.ILLEGAL_FUNCTION:
                                         {
                                             showBeepMessage("ILLEGAL FUNCTION", true);
                                         }; break;
-                                    case 0x02:
+                                    case Exception_Codes.ILLEGAL_DATA_ADDRESS:
                                         {
                                             showBeepMessage("ILLEGAL DATA ADDRESS", true);
                                         }; break;
-                                    case 0x03:
+                                    case Exception_Codes.ILLEGAL_DATA_VALUE:
                                         {
                                             showBeepMessage("ILLEGAL DATA VALUE", true);
                                         }; break;
-                                    case 0x04:
+                                    case Exception_Codes.SLAVE_DEVICE_FAILURE:
                                         {
                                             showBeepMessage("SLAVE DEVICE FAILURE", true);
                                         }; break;
-                                    case 0x05:
+                                    case Exception_Codes.ACKNOWLEDGE:
                                         {
                                             showBeepMessage("ACKNOWLEDGE", true);
                                         }; break;
-                                    case 0x06:
+                                    case Exception_Codes.SLAVE_DEVICE_BUSY:
                                         {
                                             showBeepMessage("SLAVE DEVICE BUSY", true);
                                         }; break;
