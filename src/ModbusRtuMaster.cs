@@ -660,7 +660,7 @@ namespace MBRtuMaster
         //change coil
         private void rdbInput_CheckedChanged(object sender, EventArgs e)
         {
-            for (int i = 0; i < RegArray.Count; i++)
+            for (int i = 0; i < CoilArray.Count; i++)
             {
                 CoilArray[i].ReadOnly = rdbInput.Checked;
             }
