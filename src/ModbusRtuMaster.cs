@@ -343,7 +343,6 @@ namespace MBRtuMaster
                 }
                 if ((start >= 0) && (changedCount > 0))
                 {
-                    byte[] tp;
                     // One changed register uses the single-register write; two or more use the
                     // multiple-register write.
                     if (changedCount > 1)
@@ -351,13 +350,11 @@ namespace MBRtuMaster
                         // Start address is the base plus the run's offset. NumRegAddress tops out
                         // at 65472 and quantity at 64, so the highest address is 65472 + 63 =
                         // 65535, still within ushort.
-                        tp = modbusRTU.Preset_Multiple_Regs((UInt16)(NumRegAddress.Value + start), changedCount, temp);
-                        SendData(tp);
+                        SendData(modbusRTU.Preset_Multiple_Regs((UInt16)(NumRegAddress.Value + start), changedCount, temp));
                     }
                     else
                     {
-                        tp = modbusRTU.Preset_Single_Register((UInt16)(NumRegAddress.Value + start), temp[0]);
-                        SendData(tp);
+                        SendData(modbusRTU.Preset_Single_Register((UInt16)(NumRegAddress.Value + start), temp[0]));
                     }
                     for (int i = 0; i < changedCount; i++)
                     {
@@ -565,16 +562,13 @@ namespace MBRtuMaster
                 }
                 if ((start >= 0) && (changedCount > 0))
                 {
-                    byte[] tp;
                     if (changedCount > 1)
                     {
-                        tp = modbusRTU.Force_Multiple_Coils((UInt16)(NumRegAddress.Value + start), changedCount, temp);
-                        SendData(tp);
+                        SendData(modbusRTU.Force_Multiple_Coils((UInt16)(NumRegAddress.Value + start), changedCount, temp));
                     }
                     else
                     {
-                        tp = modbusRTU.Force_Single_Coil((UInt16)(NumRegAddress.Value + start), temp[0]);
-                        SendData(tp);
+                        SendData(modbusRTU.Force_Single_Coil((UInt16)(NumRegAddress.Value + start), temp[0]));
                     }
                     for (int i = 0; i < changedCount; i++)
                     {
@@ -739,8 +733,7 @@ namespace MBRtuMaster
                 {
                     while (MsgArray.Count != 0)
                     {
-                        byte[] tp = MsgArray[0];
-                        revData = combineBytes(revData, tp);
+                        revData = combineBytes(revData, MsgArray[0]);
                         MsgArray.Remove(MsgArray[0]);
                     }
                 }
@@ -1087,8 +1080,7 @@ namespace MBRtuMaster
                 {
                     // Reads the full displayed block and writes the first changed run in one
                     // request, so the reply refreshes every register.
-                    byte[] tp = modbusRTU.Read_Write_Multiple_Regs((ushort)NumRegAddress.Value, (short)RegArray.Count, (ushort)(NumRegAddress.Value + start), changedCount, temp);
-                    SendData(tp);
+                    SendData(modbusRTU.Read_Write_Multiple_Regs((ushort)NumRegAddress.Value, (short)RegArray.Count, (ushort)(NumRegAddress.Value + start), changedCount, temp));
                     for (int i = 0; i < changedCount; i++)
                     {
                         RegArray[i + start].clearChange();
