@@ -144,11 +144,7 @@ namespace ModbusTools
         {
             byte[] pdu = new byte[1 + fields.Length * 2];
             pdu[0] = function;
-            for (int i = 0; i < fields.Length; i++)
-            {
-                pdu[1 + i * 2] = (byte)(fields[i] >> 8);
-                pdu[2 + i * 2] = (byte)(fields[i] & 0xff);
-            }
+            Words(fields, (short)fields.Length).CopyTo(pdu, 1);
             return pdu;
         }
 
